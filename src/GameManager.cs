@@ -11,7 +11,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 	
 	public GameObject coinPrefab;
 	
-	private List<int> _availableWeapons = new List<int>(); // weapons you can use (without buyng): 0 - A10; 7 - AG3;
+	private List<int> _availableWeapons = new List<int>{0, 7}; // weapons you can use (without buyng): 0 - A10; 7 - AG3;
 	public int selectedWeaponId = 1;
 	
 	public bool inMenu = false;
