@@ -43,7 +43,7 @@ namespace UnityEngine
 	public static class Screen { public static int sleepTimeout; }
 	public static class SleepTimeout { public const int NeverSleep = -1; }
 	public static class Application { public static int loadedLevel; }
-	public static class Random { public static float value{ get{return (float)System.Random.Shared.NextDouble();} } }
+	public static class Random { public static float value{ get{return System.Random.Shared.NextSingle();} } }
 	public static class Debug { public static void Log(object message) { Console.WriteLine(message); } }
 	public static class Time { public static float timeScale = 1f; }
 	public static class PlayerPrefs // kept in memory
